@@ -264,3 +264,189 @@ public class Inputs
     }
 
 }
+
+[System.Serializable]
+public class Engine
+{
+    [Tooltip("Idle RPM. The engine never turns slower.")]
+    public float minRpm = 1000;
+    [Tooltip("Highest RPM. The transmission shifts up near it.")]
+    public float maxRpm = 7000;
+    [Tooltip("Torque at full throttle before the gear ratio, shared by the driven axles.")]
+    public float maxTorque = 300;
+    [Tooltip("Does the engine have a turbine?")]
+    public bool hasTurbine;
+    public Turbine turbine = new Turbine();
+    [HideInInspector]
+    public float currentRpm;
+    [HideInInspector]
+    public float torque;
+
+    /// <summary>
+    /// RPM follows the driven axles through the gear, never below minRpm, so in neutral the engine
+    /// idles. Torque is throttle times maxTorque times the gear ratio, and only in the gear's
+    /// direction; a spinning turbine multiplies it by up to 1 + powerModifier.
+    /// </summary>
+    public void Main(CarController controller)
+    {
+        float ratio = controller.transmission.Ratio();
+        currentRpm = Mathf.Max(minRpm, Mathf.Abs(controller.DrivenRpm() * ratio));
+
+        float power = 1;
+        if (hasTurbine)
+        {
+            turbine.Main(this);
+            power += turbine.powerModifier * turbine.rpm / turbine.maxRpm;
+        }
+
+        torque = 0;
+        if (controller.inputs.direction * controller.transmission.gear > 0)
+            torque = maxTorque * power * Mathf.Abs(ratio) * controller.inputs.yAxis;
+    }
+}
+
+[System.Serializable]
+public class Transmission
+{
+    [Tooltip("Ratio of each forward gear, first gear first, final drive included. Reverse uses first gear's.")]
+    public float[] gearRatios = { 12, 8, 5.5f, 4, 3 };
+    [Tooltip("Shifts up above this share of the engine's maxRpm. Try 0.8-0.95")]
+    public float shiftUp = 0.9f;
+    [Tooltip("Shifts down below this multiple of the engine's minRpm. Try 1.2-2")]
+    public float shiftDown = 1.5f;
+    [Tooltip("Below this driven wheel RPM the car counts as stopped.")]
+    public float stopRpm = 10;
+    [HideInInspector]
+    public int gear;
+
+    /// <summary>
+    /// From a stop, throttle picks first gear and backing picks reverse. Moving in a forward gear,
+    /// it shifts up near maxRpm and down near minRpm.
+    /// </summary>
+    public void Main(CarController controller)
+    {
+        Engine engine = controller.engine;
+
+        if (Mathf.Abs(controller.DrivenRpm()) < stopRpm && controller.inputs.direction < 0)
+            gear = -1;
+        else if (Mathf.Abs(controller.DrivenRpm()) < stopRpm && controller.inputs.direction > 0 && gear <= 0)
+            gear = 1;
+        else if (gear > 0 && gear < gearRatios.Length && engine.currentRpm > engine.maxRpm * shiftUp)
+            gear++;
+        else if (gear > 1 && engine.currentRpm < engine.minRpm * shiftDown)
+            gear--;
+    }
+
+    /// <summary>
+    /// 0 in neutral, negative in reverse.
+    /// </summary>
+    public float Ratio()
+    {
+        if (gear == 0)
+            return 0;
+        return gear > 0 ? gearRatios[gear - 1] : -gearRatios[0];
+    }
+}
+
+public class CarController : MonoBehaviour
+{
+    public Inputs inputs = new Inputs();
+    public Transmission transmission = new Transmission();
+    public Engine engine = new Engine();
+    public Sound sound = new Sound();
+    public Lighting lighting = new Lighting();
+    public Smoke smoke = new Smoke();
+    public AxleInfo[] axleInfos = new AxleInfo[0];
+    [Tooltip("Steering angle at full lock, before each axle's steerCoeff.")]
+    public float maxSteerAngle = 30;
+    [Tooltip("Brake torque of each wheel while braking.")]
+    public float maxBrakeTorque = 1500;
+    [Tooltip("A wheel whose forward slip is above this counts as slipping.")]
+    public float slipLimit = 0.5f;
+    [Tooltip("All wheel drive: every axle receives torque. Q toggles it.")]
+    public bool awd;
+    [Tooltip("Anti-lock brakes: a slipping wheel is not braked. E toggles it.")]
+    public bool abs = true;
+    [HideInInspector]
+    public bool brake;
+    [HideInInspector]
+    public float brakeTorque;
+
+    void Update()
+    {
+        // Set by the reset button: the car stands upright again, heading kept.
+        if (ResetCarButton.ResetCar)
+        {
+            transform.rotation = Quaternion.Euler(0, transform.eulerAngles.y, 0);
+            ResetCarButton.ResetCar = false;
+        }
+
+        inputs.Main(this);
+        transmission.Main(this);
+        engine.Main(this);
+
+        int drivenAxles = 0;
+        foreach (AxleInfo axle in axleInfos)
+            if (Driven(axle))
+                drivenAxles++;
+
+        foreach (AxleInfo axle in axleInfos)
+        {
+            axle.torque = Driven(axle) ? engine.torque / drivenAxles : 0;
+            UpdateWheel(axle, axle.leftWheel);
+            UpdateWheel(axle, axle.rightWheel);
+            axle.axleRpm = (axle.leftWheel.collider.rpm + axle.rightWheel.collider.rpm) / 2;
+            axle.axleSlip = axle.leftWheel.slip || axle.rightWheel.slip;
+        }
+
+        sound.Main(this);
+        lighting.Main(this);
+        smoke.Main(this);
+    }
+
+    bool Driven(AxleInfo axle)
+    {
+        return axle.motor || awd;
+    }
+
+    /// <summary>
+    /// Mean RPM of the driven axles, as of the last frame.
+    /// </summary>
+    public float DrivenRpm()
+    {
+        float rpm = 0;
+        int drivenAxles = 0;
+        foreach (AxleInfo axle in axleInfos)
+        {
+            if (Driven(axle))
+            {
+                rpm += axle.axleRpm;
+                drivenAxles++;
+            }
+        }
+        return drivenAxles > 0 ? rpm / drivenAxles : 0;
+    }
+
+    void UpdateWheel(AxleInfo axle, WheelInfo wheel)
+    {
+        WheelHit hit;
+        wheel.slip = wheel.collider.GetGroundHit(out hit) && Mathf.Abs(hit.forwardSlip) > slipLimit;
+        wheel.torque = axle.torque / 2;
+        // ABS frees a slipping wheel so it can grip again.
+        wheel.brakeTorque = abs && wheel.slip ? 0 : brakeTorque;
+
+        wheel.collider.motorTorque = wheel.torque;
+        wheel.collider.brakeTorque = wheel.brakeTorque;
+        if (axle.steering)
+            wheel.collider.steerAngle = inputs.xAxis * maxSteerAngle * axle.steerCoeff;
+
+        if (wheel.visual != null)
+        {
+            Vector3 position;
+            Quaternion rotation;
+            wheel.collider.GetWorldPose(out position, out rotation);
+            wheel.visual.position = position;
+            wheel.visual.rotation = rotation;
+        }
+    }
+}

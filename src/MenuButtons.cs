@@ -85,7 +85,7 @@ public class MenuButtons : MonoBehaviour {
 	void Start () {
 	 
 		Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID" ,false);
-		HeyzapAds.start("YOUR_HEYZAP_PUBLISHER_ID",HeyzapAds.FLAG_NO_OPTIONS);
+		HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID",HeyzapAds.FLAG_NO_OPTIONS);
 		HZVideoAd.fetch ();
 		HZInterstitialAd.fetch ();
 		 
