@@ -326,10 +326,11 @@ public class Transmission
     public void Main(CarController controller)
     {
         Engine engine = controller.engine;
+        bool stopped = Mathf.Abs(controller.DrivenRpm()) < stopRpm;
 
-        if (Mathf.Abs(controller.DrivenRpm()) < stopRpm && controller.inputs.direction < 0)
+        if (stopped && controller.inputs.direction < 0)
             gear = -1;
-        else if (Mathf.Abs(controller.DrivenRpm()) < stopRpm && controller.inputs.direction > 0 && gear <= 0)
+        else if (stopped && controller.inputs.direction > 0 && gear <= 0)
             gear = 1;
         else if (gear > 0 && gear < gearRatios.Length && engine.currentRpm > engine.maxRpm * shiftUp)
             gear++;
