@@ -200,6 +200,7 @@ public static class Scenes
         pause.PauseUnpauseButton = true;
         HudButton("Resume", .5f, .6f, pauseMenu, pauseMenu, hud).ResumeButton = true;
         HudButton("Restart", .5f, .4f, pauseMenu, pauseMenu, hud).RestartButton = true;
+        HudButton("Menu", .5f, .2f, pauseMenu, pauseMenu, hud).PauseBackToMenu = true;
         HudButton("Next Level", .7f, .3f, levelComplete, pauseMenu, hud).NextLevelButton = true;
         HudButton("Retry", .3f, .3f, gameOver, pauseMenu, hud).RetryButton = true;
 

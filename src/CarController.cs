@@ -383,6 +383,12 @@ public class CarController : MonoBehaviour
         }
 
         inputs.Main(this);
+        // Set at the last checkpoint: the car brakes at the finish.
+        if (PointsCollection.Brake)
+        {
+            brake = true;
+            brakeTorque = maxBrakeTorque;
+        }
         transmission.Main(this);
         engine.Main(this);
 

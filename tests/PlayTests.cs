@@ -56,6 +56,11 @@ public class PlayTests : Fresh
         Near(points[4].transform.position, Find("FireWorks(Clone)").transform.position);
         Assert.Single(Printed("Unity Ads: ad shown"));
         Assert.True(PointsCollection.Brake);
+        Host.SetAxis("Vertical", 1);
+        Host.Frame();
+        CarController car = Find("Car1").GetComponent<CarController>();
+        Assert.True(car.brake);
+        Assert.Equal(car.maxBrakeTorque, car.axleInfos[1].leftWheel.collider.brakeTorque);
         Assert.False(arrow.activeSelf);
         Assert.True(chase.GetComponent<RCCCarCamera>().enabled);
 
@@ -148,6 +153,11 @@ public class PlayTests : Fresh
         Assert.False(ChangeControl.ResumeButton);
         Assert.Equal(1, Time.timeScale);
         Assert.Equal("0111", Shown("Pause Menu", "Pause Button", "Time", "Reset Button"));
+
+        Click("Pause Button");
+        Click("Menu");
+        Assert.Equal("Loading", Application.loadedLevelName);
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]
