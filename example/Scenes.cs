@@ -262,7 +262,7 @@ public static class Scenes
         return fade;
     }
 
-    /// <summary>Every MenuButtons of the play scene can resume the game, so each knows the pause menu and the HUD.</summary>
+    /// <summary>A MenuButtons of the play scene, knowing the pause menu and the HUD that pausing and resuming switch.</summary>
     static MenuButtons HudButton(string name, float x, float y, GameObject parent, GameObject pauseMenu, GameObject[] hud)
     {
         MenuButtons button = MenuButton(name, x, y, parent);

@@ -242,9 +242,9 @@ public class Inputs
 
 
 
-        if (Input.GetKey(KeyCode.Q))
+        if (Input.GetKeyDown(KeyCode.Q))
             controller.awd = !controller.awd;
-        if (Input.GetKey(KeyCode.E))
+        if (Input.GetKeyDown(KeyCode.E))
             controller.abs = !controller.abs;
 
 

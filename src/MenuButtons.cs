@@ -66,7 +66,7 @@ public class MenuButtons : MonoBehaviour {
 				if(Music1){
 					MusicObj.GetComponent<AudioSource>().Play();
 				}else{
-					gameObject.GetComponent<GUITexture>().texture = ClickTexture;
+					if(MenuMusicOnOffButton) gameObject.GetComponent<GUITexture>().texture = ClickTexture;
 						MusicObj.GetComponent<AudioSource>().Stop();	
 				}
 		}
@@ -147,7 +147,7 @@ public class MenuButtons : MonoBehaviour {
 
 		if(SteeringAndButtonButton){
 			
-				if(Input.GetMouseButton(0)){
+				if(Input.GetMouseButtonUp(0)){
 					 			
 					if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
 						if(gameObject.GetComponent<GUITexture>().texture == DefaultTexture){
@@ -165,7 +165,7 @@ public class MenuButtons : MonoBehaviour {
 	 
 		if(GameLinkButton){
 			
-			if(Input.GetMouseButton(0)){
+			if(Input.GetMouseButtonUp(0)){
 				
 				
 				if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
@@ -237,7 +237,7 @@ public class MenuButtons : MonoBehaviour {
 		
 		if(RateUsButton){
 					
-					if(Input.GetMouseButton(0)){
+					if(Input.GetMouseButtonUp(0)){
 						
 						
 						if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
@@ -251,7 +251,7 @@ public class MenuButtons : MonoBehaviour {
 
 					if(GoatGame_AD){
 					
-					if(Input.GetMouseButton(0)){
+					if(Input.GetMouseButtonUp(0)){
 						
 						
 						if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
@@ -265,7 +265,7 @@ public class MenuButtons : MonoBehaviour {
 					}
 					if(DogGame_AD){
 					
-					if(Input.GetMouseButton(0)){
+					if(Input.GetMouseButtonUp(0)){
 						
 						
 						if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
@@ -279,7 +279,7 @@ public class MenuButtons : MonoBehaviour {
 					}
 					}
 		
-		if((ResumeButton && Input.GetMouseButtonDown(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition)) || ChangeControl.ResumeButton){
+		if(ResumeButton && ((Input.GetMouseButtonDown(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition)) || ChangeControl.ResumeButton)){
 				RCCCarControllerV2.RunSound = true;
 				Time.timeScale = 1;
 				 if(!paused){
@@ -542,14 +542,14 @@ public class MenuButtons : MonoBehaviour {
 			        {print("Pause");
 			            Time.timeScale = 0;
 						if(MusicObj!=null){
-							GetComponent<AudioSource>().Stop();}
+							MusicObj.GetComponent<AudioSource>().Stop();}
 			            return true;
 			       	}
 		 
  				print("UnPause");
 		 			    Time.timeScale = 1;
 				if(MusicObj!=null){
-							GetComponent<AudioSource>().Play();}
+							MusicObj.GetComponent<AudioSource>().Play();}
 			    return false; }
 		 
 	void 	ChaneOpacity (GUITexture Obj){

@@ -87,7 +87,7 @@ public class TimerClass : MonoBehaviour
 		minutes = Mathf.FloorToInt(time / 60F);
 		seconds = Mathf.FloorToInt(time - minutes * 60);
 		
-		// Takes one second off every second, starting one second after Start.
+		// Takes one second off every second, starting one second after Start, down to 0.
 		InvokeRepeating("decreaseTimeRemaining", 1f, 1f);
 	}
 	
@@ -118,6 +118,7 @@ public class TimerClass : MonoBehaviour
 	
 	void decreaseTimeRemaining()
 	{
+		if(time>0)
 		time--;
 		
 		minutes = Mathf.FloorToInt(time / 60F);

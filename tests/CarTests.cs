@@ -39,11 +39,11 @@ public class CarTests : Fresh
     }
 
     [Fact]
-    public void Q_shares_the_torque_with_every_axle_and_E_switches_abs()
+    public void Q_held_shares_the_torque_with_every_axle_and_E_held_switches_abs_once()
     {
         Host.HoldKey(KeyCode.Q);
         Host.HoldKey(KeyCode.E);
-        Drive(1, 0);
+        Drive(1, 0, 2);
         Assert.True(car.awd);
         Assert.False(car.abs);
         Assert.Equal(rearLeft.collider.motorTorque, frontLeft.collider.motorTorque);

@@ -46,7 +46,7 @@ public class MenuTests : Fresh
         Texture steeringBefore = steering.texture;
         Click("Music Button");
         Click("Sound Button");
-        Click("Steering Button");
+        Host.Click(Find("Steering Button"), 2);
         Assert.False(MenuButtons.Music1);
         Assert.False(MenuButtons.Sound);
         Assert.NotSame(steeringBefore, steering.texture);
@@ -55,6 +55,7 @@ public class MenuTests : Fresh
         Assert.False(Find("Music").GetComponent<AudioSource>().isPlaying);
         foreach (string button in new[] { "Music Button", "Sound Button", "Auto Target Button" })
             Assert.Same(Find(button).GetComponent<MenuButtons>().ClickTexture, Find(button).GetComponent<GUITexture>().texture);
+        Assert.NotSame(Find("Back").GetComponent<MenuButtons>().ClickTexture, Find("Back").GetComponent<GUITexture>().texture);
         Click("Music Button");
         Assert.True(MenuButtons.Music1);
     }

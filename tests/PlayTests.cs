@@ -134,9 +134,11 @@ public class PlayTests : Fresh
     }
 
     [Fact]
-    public void Pause_shows_one_ad_and_resume_by_button_or_flag()
+    public void Pause_shows_one_ad_and_resume_by_button_or_flag_and_menu_plays_the_music()
     {
+        Host.Scenes["Scene1"] += () => new GameObject("Music").AddComponent<AudioSource>();
         Play(1);
+        AudioSource music = Find("Music").GetComponent<AudioSource>();
         Click("Pause Button");
         Assert.False(RCCCarControllerV2.RunSound);
         Assert.Equal(0, Time.timeScale);
@@ -155,9 +157,15 @@ public class PlayTests : Fresh
         Assert.Equal("0111", Shown("Pause Menu", "Pause Button", "Time", "Reset Button"));
 
         Click("Pause Button");
+        music.Stop();
         Click("Menu");
         Assert.Equal("Loading", Application.loadedLevelName);
         Assert.Equal(1, Time.timeScale);
+        Assert.True(music.isPlaying);
+
+        ChangeControl.ResumeButton = true;
+        Host.Frame();
+        Assert.Empty(Printed("MenuButtons.Update"));
     }
 
     [Fact]

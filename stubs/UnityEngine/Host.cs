@@ -73,6 +73,8 @@ namespace UnityEngine
                 if (script.started && Running(script))
                     script.Message("OnGUI");
             Input.heldBefore = Input.held;
+            Input.keysBefore.Clear();
+            Input.keysBefore.UnionWith(Input.keys);
             if (Application.levelToLoad != null)
                 Load(Application.levelToLoad);
         }
@@ -93,15 +95,16 @@ namespace UnityEngine
                 build();
         }
 
-        /// <summary>Presses the mouse on the object's GUITexture for one frame, then releases it there.</summary>
-        public static void Click(GameObject target)
+        /// <summary>Presses the mouse on the object's GUITexture for the given frames, then releases it there.</summary>
+        public static void Click(GameObject target, int frames = 1)
         {
             GUITexture texture = target.GetComponent<GUITexture>();
             Rect inset = texture.pixelInset;
             Input.mousePosition = new Vector3(target.transform.position.x * Screen.width + inset.x + inset.width / 2,
                 target.transform.position.y * Screen.height + inset.y + inset.height / 2, 0);
             Input.held = true;
-            Frame();
+            for (int frame = 0; frame < frames; frame++)
+                Frame();
             Input.held = false;
             Frame();
         }
@@ -127,6 +130,7 @@ namespace UnityEngine
             Input.held = Input.heldBefore = false;
             Input.axes.Clear();
             Input.keys.Clear();
+            Input.keysBefore.Clear();
             SetDevice(RuntimePlatform.LinuxPlayer, new Vector3(0, 0, 0));
         }
     }

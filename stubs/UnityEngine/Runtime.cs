@@ -24,7 +24,7 @@ namespace UnityEngine
     {
         internal static bool held, heldBefore;
         internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
-        internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), keysBefore = new HashSet<KeyCode>();
 
         public static Vector3 mousePosition { get; internal set; }
         public static Vector3 acceleration { get; internal set; }
@@ -34,6 +34,7 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button) => button == 0 && !held && heldBefore;
         public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float value) ? value : 0;
         public static bool GetKey(KeyCode key) => keys.Contains(key);
+        public static bool GetKeyDown(KeyCode key) => keys.Contains(key) && !keysBefore.Contains(key);
     }
 
     public enum RuntimePlatform { LinuxPlayer, Android }
