@@ -132,7 +132,7 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
     /// <summary>
     /// Sets the texture's alpha to 0.2 and keeps its RGB.
     /// </summary>
-    void ChaneOpacity(GUITexture Obj)
+    void ChangeOpacity(GUITexture Obj)
     {
         Color col = Obj.GetComponent<GUITexture>().color;
         col.a = 0.2f;

@@ -139,7 +139,7 @@ public class MenuButtons : MonoBehaviour {
 					if(Loading!=null)
 							{
 						Loading.SetActive(true);}
-					ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+					ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
  					Application.LoadLevel(PlayerPrefs.GetString("RestartLevelName"));
 				}
 			}
@@ -187,7 +187,7 @@ public class MenuButtons : MonoBehaviour {
 				if(Loading!=null)
 						{
 					Loading.SetActive(true);}
-				ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+				ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 				paused = togglePause();
 				Time.timeScale = 1;
  
@@ -212,7 +212,7 @@ public class MenuButtons : MonoBehaviour {
 					if(Loading!=null)
 							{
 						Loading.SetActive(true);}
-					ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+					ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 					PlayerPrefs.SetInt("Menu",1);
 					Application.LoadLevel("SelectLevel");
 					 			}
@@ -227,7 +227,7 @@ public class MenuButtons : MonoBehaviour {
 				
 				
 				if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
-					ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+					ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 					PlayerPrefs.SetInt("Menu",0);
 					Application.Quit();
 					 			}
@@ -241,7 +241,7 @@ public class MenuButtons : MonoBehaviour {
 						
 						
 						if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
-							ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+							ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 					
 								Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.offroad.jeep.adventure");
 							 			}
@@ -255,7 +255,7 @@ public class MenuButtons : MonoBehaviour {
 						
 						
 						if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
-							ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+							ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 							
 					
 							Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.goat.rampage");
@@ -269,7 +269,7 @@ public class MenuButtons : MonoBehaviour {
 						
 						
 						if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
-						ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+						ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 							
 						
 							Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.police.dog.chase");
@@ -343,7 +343,7 @@ public class MenuButtons : MonoBehaviour {
 					if(Loading!=null)
 							{
 						Loading.SetActive(true);}
-					ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+					ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 					PlayerPrefs.SetInt("Menu",0);
 					Application.LoadLevel("Loading");
 					 			}
@@ -357,7 +357,7 @@ public class MenuButtons : MonoBehaviour {
 				
 				
 				if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
-					ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+					ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 				 		paused = togglePause();
 					Application.LoadLevel("Loading");
 					 			}
@@ -371,7 +371,7 @@ public class MenuButtons : MonoBehaviour {
 				
 				
 				if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
-					ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+					ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 					
 					Application.LoadLevel("MenuSetting");
 					 			}
@@ -386,7 +386,7 @@ public class MenuButtons : MonoBehaviour {
 				
 				
 				if(GetComponent<GUITexture>().HitTest(Input.mousePosition)){
-					ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+					ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 									Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");				
 					 			}
 				
@@ -460,7 +460,7 @@ public class MenuButtons : MonoBehaviour {
 								if(Loading!=null)
 									{
 									Loading.SetActive(true);}
-								ChaneOpacity ( gameObject.GetComponent<GUITexture>() );
+								ChangeOpacity ( gameObject.GetComponent<GUITexture>() );
 								print("Which_Level: " + PlayerPrefs.GetInt("WhichLevel") );
 								print("Level_Selected: " + PlayerPrefs.GetInt("LevelSelected") );
 								if(PlayerPrefs.GetInt("WhichLevel")==0&&PlayerPrefs.GetInt("LevelSelected")==1
@@ -552,7 +552,7 @@ public class MenuButtons : MonoBehaviour {
 							MusicObj.GetComponent<AudioSource>().Play();}
 			    return false; }
 		 
-	void 	ChaneOpacity (GUITexture Obj){
+	void 	ChangeOpacity (GUITexture Obj){
 		var tempColor = GetComponent<GUITexture>().color;
 		tempColor.a  = .2f;
 		GetComponent<GUITexture>().color = tempColor;}

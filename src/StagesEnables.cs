@@ -86,7 +86,7 @@ public class StagesEnables : MonoBehaviour {
 			// GetMouseButton stays true while the button is held, so this block can run on several
 			// frames before CarSelection loads.
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[0]);
+			ChangeOpacity(StagesObjects[0]);
 		}
 		
 		if(Input.GetMouseButton(0) && StagesObjects[1].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[1].GetComponent<GUITexture>().texture!=LookTexture)
@@ -94,63 +94,63 @@ public class StagesEnables : MonoBehaviour {
 		
 			PlayerPrefs.SetInt("LevelSelected",2);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[1]);
+			ChangeOpacity(StagesObjects[1]);
 		}
 		if(Input.GetMouseButton(0) && StagesObjects[2].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[2].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",3);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[2]);
+			ChangeOpacity(StagesObjects[2]);
 		}
 		if(Input.GetMouseButton(0) && StagesObjects[3].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[3].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",4);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[3]);
+			ChangeOpacity(StagesObjects[3]);
 		}
 		if(Input.GetMouseButton(0) && StagesObjects[4].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[4].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",5);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[4]);
+			ChangeOpacity(StagesObjects[4]);
 		}
 		if(Input.GetMouseButton(0) && StagesObjects[5].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[5].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",6);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[5]);
+			ChangeOpacity(StagesObjects[5]);
 		}
 		if(Input.GetMouseButton(0) && StagesObjects[6].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[6].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",7);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[6]);
+			ChangeOpacity(StagesObjects[6]);
 		}
 		if(Input.GetMouseButton(0) && StagesObjects[7].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[7].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",8);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[7]);
+			ChangeOpacity(StagesObjects[7]);
 		}
 		if(Input.GetMouseButton(0) && StagesObjects[8].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[8].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",9);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[8]);
+			ChangeOpacity(StagesObjects[8]);
 		}
 		if(Input.GetMouseButton(0) && StagesObjects[9].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[9].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",10);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[9]);
+			ChangeOpacity(StagesObjects[9]);
 		}
 		
 		if(Input.GetMouseButton(0) && StagesObjects[10].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[10].GetComponent<GUITexture>().texture!=LookTexture)
@@ -158,7 +158,7 @@ public class StagesEnables : MonoBehaviour {
 		
 			PlayerPrefs.SetInt("LevelSelected",11);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[10]);
+			ChangeOpacity(StagesObjects[10]);
 		}
 		
 		if(Input.GetMouseButton(0) && StagesObjects[11].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[11].GetComponent<GUITexture>().texture!=LookTexture)
@@ -166,28 +166,28 @@ public class StagesEnables : MonoBehaviour {
 		
 			PlayerPrefs.SetInt("LevelSelected",12);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[11]);
+			ChangeOpacity(StagesObjects[11]);
 		}	
 		if(Input.GetMouseButton(0) && StagesObjects[12].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[12].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",13);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[12]);
+			ChangeOpacity(StagesObjects[12]);
 		}	
 		if(Input.GetMouseButton(0) && StagesObjects[13].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[13].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",14);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[13]);
+			ChangeOpacity(StagesObjects[13]);
 		}	
 		if(Input.GetMouseButton(0) && StagesObjects[14].GetComponent<GUITexture>().HitTest(Input.mousePosition) && StagesObjects[14].GetComponent<GUITexture>().texture!=LookTexture)
 		{
 		
 			PlayerPrefs.SetInt("LevelSelected",15);
 			Invoke("LoadLevel",0);
-			ChaneOpacity(StagesObjects[14]);
+			ChangeOpacity(StagesObjects[14]);
 		}	
 	
 	}
@@ -199,7 +199,7 @@ public class StagesEnables : MonoBehaviour {
 	/// <summary>
 	/// Dims the pressed stage to 40% alpha as feedback.
 	/// </summary>
-	void ChaneOpacity(Transform Obj)
+	void ChangeOpacity(Transform Obj)
 	{
 		
 		Color mColor=Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color;
