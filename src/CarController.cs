@@ -59,7 +59,6 @@ public class Turbine
 
         if (engine.currentRpm > startRpm)
         {
-            float factor = (engine.currentRpm - engine.minRpm) / maxRpm * spinupSpeedMod;
             rpm = Mathf.Lerp(rpm, engine.currentRpm * (maxRpm / engine.maxRpm), Time.deltaTime * spinupSpeedMod);
             // Needed because the target passes maxRpm whenever the engine's currentRpm exceeds its
             // maxRpm.
