@@ -25,24 +25,24 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
         if (CounterForCar == 0)
         {
             CarSelectedIndex = 0;
-            Car1.gameObject.transform.gameObject.SetActive(true);
-            Car2.gameObject.transform.gameObject.SetActive(false);
-            Car3.gameObject.transform.gameObject.SetActive(false);
+            Car1.SetActive(true);
+            Car2.SetActive(false);
+            Car3.SetActive(false);
         }
         else if (CounterForCar == 1)
         {
             CarSelectedIndex = 1;
-            Car2.gameObject.transform.gameObject.SetActive(true);
-            Car1.gameObject.transform.gameObject.SetActive(false);
-            Car3.gameObject.transform.gameObject.SetActive(false);
+            Car2.SetActive(true);
+            Car1.SetActive(false);
+            Car3.SetActive(false);
 
         }
         else if (CounterForCar == 2)
         {
             CarSelectedIndex = 2;
-            Car3.gameObject.transform.gameObject.SetActive(true);
-            Car2.gameObject.transform.gameObject.SetActive(false);
-            Car1.gameObject.transform.gameObject.SetActive(false);
+            Car3.SetActive(true);
+            Car2.SetActive(false);
+            Car1.SetActive(false);
 
         }
     }
@@ -96,9 +96,9 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
                     LockText.gameObject.SetActive(false);
 
                     CarSelectedIndex = 0;
-                    Car1.gameObject.transform.gameObject.SetActive(true);
-                    Car2.gameObject.transform.gameObject.SetActive(false);
-                    Car3.gameObject.transform.gameObject.SetActive(false);
+                    Car1.SetActive(true);
+                    Car2.SetActive(false);
+                    Car3.SetActive(false);
                 }
                 else if (CounterForCar == 1)
                 {
@@ -107,9 +107,9 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
 
                     LockText.gameObject.SetActive(false);
                     CarSelectedIndex = 1;
-                    Car2.gameObject.transform.gameObject.SetActive(true);
-                    Car1.gameObject.transform.gameObject.SetActive(false);
-                    Car3.gameObject.transform.gameObject.SetActive(false);
+                    Car2.SetActive(true);
+                    Car1.SetActive(false);
+                    Car3.SetActive(false);
 
                 }
                 else if (CounterForCar == 2)
@@ -118,9 +118,9 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
 
 
                     CarSelectedIndex = 2;
-                    Car3.gameObject.transform.gameObject.SetActive(true);
-                    Car2.gameObject.transform.gameObject.SetActive(false);
-                    Car1.gameObject.transform.gameObject.SetActive(false);
+                    Car3.SetActive(true);
+                    Car2.SetActive(false);
+                    Car1.SetActive(false);
 
                 }
 
@@ -134,8 +134,8 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour
     /// </summary>
     void ChangeOpacity(GUITexture Obj)
     {
-        Color col = Obj.GetComponent<GUITexture>().color;
+        Color col = Obj.color;
         col.a = 0.2f;
-        Obj.GetComponent<GUITexture>().color = col; ;
+        Obj.color = col;
     }
 }

@@ -202,8 +202,8 @@ public class StagesEnables : MonoBehaviour {
 	void ChangeOpacity(Transform Obj)
 	{
 		
-		Color mColor=Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color;
+		Color mColor=Obj.GetComponent<GUITexture>().color;
 		mColor.a=0.4f;
-		Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color=mColor;
+		Obj.GetComponent<GUITexture>().color=mColor;
 	}
 }
