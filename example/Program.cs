@@ -48,13 +48,13 @@ public static class Program
         GameObject body = GameObject.Find("Body");
         for (int passed = 1; passed <= 5; passed++)
         {
-            GameObject point = PointsCollection.Object;
+            GameObject point = PointsCollection.CurrentPoint;
             car.transform.position = point.transform.position;
             point.SendMessage("OnTriggerEnter", body.GetComponent<BoxCollider>());
             Host.Frame();
             GameObject arrow = GameObject.Find("Arrow");
             Console.WriteLine(point.name + " passed: coins " + PlayerPrefs.GetInt("Coins") + (arrow != null
-                ? ", arrow heading " + arrow.transform.eulerAngles.y.ToString("0.0") + " to " + PointsCollection.Object.name
+                ? ", arrow heading " + arrow.transform.eulerAngles.y.ToString("0.0") + " to " + PointsCollection.CurrentPoint.name
                 : ", arrow hidden, fireworks at " + GameObject.Find("FireWorks(Clone)").transform.position + ", Brake=" + PointsCollection.Brake));
         }
         for (int frame = 0; frame < 60; frame++)

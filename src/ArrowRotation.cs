@@ -11,7 +11,7 @@ public class ArrowRotation : MonoBehaviour {
 			
 			// Update is called once per frame
 			void Update () {
-		this.transform.LookAt(PointsCollection.Object.transform);
+		this.transform.LookAt(PointsCollection.CurrentPoint.transform);
 		 
 			TempRot = this.transform.rotation;
 			 TempRot.x = 0;

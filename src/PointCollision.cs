@@ -27,8 +27,8 @@ public class PointCollision : MonoBehaviour {
 					
 				PlayerPrefs.SetInt("Coins",PlayerPrefs.GetInt("Coins")+50);
 				transform.parent.GetComponent<PointsCollection>().Points[PointsCollection.Index].gameObject.SetActive(true);
-				// Object always holds the checkpoint that is currently active.
-				PointsCollection.Object=transform.parent.GetComponent<PointsCollection>().Points[PointsCollection.Index];
+				// CurrentPoint always holds the checkpoint that is currently active.
+				PointsCollection.CurrentPoint=transform.parent.GetComponent<PointsCollection>().Points[PointsCollection.Index];
 				gameObject.SetActive(false);
 			}
 			else	

@@ -7,7 +7,7 @@ public class PointsCollection : MonoBehaviour {
 	public GameObject[] Points;
 	public static int Index;
 	public static bool Brake;
-	public static GameObject Object=null;
+	public static GameObject CurrentPoint=null;
 	public GameObject LevelComplete;
 	public GameObject Car1Cam1;
 	public GameObject Car1Cam2;
@@ -33,7 +33,7 @@ public class PointsCollection : MonoBehaviour {
 	void Start()
 	{
 		// Points needs at least one entry, because the first checkpoint starts active.
-		Object=Points[0];
+		CurrentPoint=Points[0];
 		
 	}
 	
